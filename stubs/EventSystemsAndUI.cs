@@ -1,0 +1,13 @@
+// The Unity engine stand-in, continued: its pointer and UI parts.
+namespace UnityEngine.EventSystems
+{
+    public class EventSystem
+    {
+        public static EventSystem current = new();
+        public bool pointerOverButton;
+        public bool IsPointerOverGameObject() => pointerOverButton;
+    }
+}
+
+namespace UnityEngine.UI { public class Image : MonoBehaviour { public Color color; } }
+namespace UnityEngine.SceneManagement { }
