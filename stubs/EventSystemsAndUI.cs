@@ -1,4 +1,4 @@
-// The Unity engine stand-in, continued: its pointer and UI parts.
+// Unity engine stand-in, continued: pointer and UI.
 namespace UnityEngine.EventSystems
 {
     public class EventSystem

@@ -45,8 +45,8 @@ public static class Engine
         destroyed.Clear();
     }
 
-    static void Call(object behaviour, string method) =>
-        behaviour.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(behaviour, null);
+    static void Call(object target, string method) =>
+        target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(target, null);
 }
 
 public class WaitForSeconds(float seconds) { internal float left = seconds; }

@@ -33,7 +33,7 @@ public class JobTests
         Assert.Null(Play("1", "overlay"));
         Screen.SetResolution(1000, 600, false);
         Time.timeScale = 0;
-        Assert.Null(Play("level2 0.1 fullscreen", "overlay"));
+        Assert.Null(Play("level2 0.1 fullscreen 0.1", "overlay"));
         Assert.Equal(("level2", 1f, 800, 600, true), (Application.loadedLevelName, Time.timeScale, Screen.width, Screen.height, Screen.fullScreen));
         Play("fullscreen quit");
         Assert.Equal((1440, 1080, false, true), (Screen.width, Screen.height, Screen.fullScreen, Application.quit));
