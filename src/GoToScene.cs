@@ -30,7 +30,7 @@ public class GoToScene : MonoBehaviour
         {
             isFadin += -Time.deltaTime;
         }
-        else
+        else if (main)
                     Destroy(main.gameObject);
 
     }

@@ -1,4 +1,4 @@
-// Unity engine stand-in, continued: pointer and UI.
+// Unity engine stand-in: pointer and UI.
 namespace UnityEngine.EventSystems
 {
     public class EventSystem

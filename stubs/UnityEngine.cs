@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: what src/ calls, and a frame loop.
+// A plain stand-in for the Unity engine.
 using System.Collections;
 using System.Reflection;
 
@@ -7,7 +7,8 @@ namespace UnityEngine;
 public class Object
 {
     public string name;
-    public static void Destroy(Object obj) => Engine.destroyed.Add(obj);
+    public static implicit operator bool(Object obj) => obj != null && !Engine.destroyed.Contains(obj);
+    public static void Destroy(Object obj) { if (!Engine.destroyed.Add(obj)) throw new ObjectDisposedException(obj.name); }
     public static void DontDestroyOnLoad(Object obj) => Engine.kept.Add(obj);
 }
 
@@ -42,7 +43,6 @@ public static class Engine
             Call(behaviour, "Update");
         }
         scene.RemoveAll(destroyed.Contains);
-        destroyed.Clear();
     }
 
     static void Call(object target, string method) =>

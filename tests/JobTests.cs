@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One class: the tests share the engine's statics.
 public class JobTests
 {
     public JobTests() => Program.Main([]);
