@@ -28,7 +28,7 @@ public class GoToScene : MonoBehaviour
         }
         else if (isFadin <= 3)
         {
-            isFadin += -Time.deltaTime;
+            isFadin -= Time.deltaTime;
         }
         else if (main)
                     Destroy(main.gameObject);
