@@ -22,7 +22,7 @@ public class GoToScene : MonoBehaviour
             {
                 // Set above 3 so a later instance drops its overlay instead of fading again.
                 isFadin = 5;
-                Destroy(main.gameObject);
+                Destroy(main);
             }
             // Tiempo fade negro Fin
         }
@@ -31,7 +31,7 @@ public class GoToScene : MonoBehaviour
             isFadin -= Time.deltaTime;
         }
         else if (main)
-                    Destroy(main.gameObject);
+                    Destroy(main);
 
     }
     public void gotoScene(string str)

@@ -16,7 +16,6 @@ public class GameObject : Object
 {
     MonoBehaviour component;
     public GameObject(string name) { this.name = name; Engine.scene.Add(this); }
-    public GameObject gameObject => this;
     public T GetComponent<T>() => component is T found ? found : default;
     public T AddComponent<T>() where T : MonoBehaviour, new() => (T)(component = new T { gameObject = this });
 }
