@@ -12,10 +12,10 @@ public class destroyOnTime : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        StartCoroutine(pun());
+        StartCoroutine(waitAndDestroy());
     }
 
-    public IEnumerator pun()
+    public IEnumerator waitAndDestroy()
     {
         yield return new WaitForSeconds(timeToDestroy);
         Destroy(gameObject);
